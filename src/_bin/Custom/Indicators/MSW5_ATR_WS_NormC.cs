@@ -1,0 +1,83 @@
+#region Using declarations
+
+using System;
+using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
+using System.Windows.Media;
+using System.Xml.Serialization;
+using NinjaTrader.Cbi;
+using NinjaTrader.Gui;
+using NinjaTrader.Gui.Chart;
+using NinjaTrader.NinjaScript;
+
+#endregion
+
+namespace NinjaTrader.NinjaScript.Indicators.TaldaRexIndicators
+{
+	public class MSW5_ATR_WS_NormC : Indicator
+	{
+		private TrueRange	tr;
+        private SUM sum;
+        private Series<double> value1;
+
+		protected override void OnStateChange()
+		{
+			if (State == State.SetDefaults)
+			{
+				Description									= @"Enter the description for your new custom Indicator here.";
+				Name										= "MSW5_ATR_WS_NormC";
+				Calculate									= Calculate.OnPriceChange;
+				MaximumBarsLookBack							= MaximumBarsLookBack.Infinite;
+				IsOverlay									= false;
+				DisplayInDataBox							= true;
+				DrawOnPricePanel							= true;
+				DrawHorizontalGridLines						= true;
+				DrawVerticalGridLines						= true;
+				PaintPriceMarkers							= false;
+				ScaleJustification							= NinjaTrader.Gui.Chart.ScaleJustification.Right;
+				//Disable this property if your indicator requires custom values that cumulate with each new market data event. 
+				//See Help Guide for additional information.
+				IsSuspendedWhileInactive					= false;
+				PDS											= 10;
+				AddPlot(Brushes.Orange, "NormC");
+
+
+			}
+			else if (State == State.DataLoaded)
+			{
+				tr = TrueRange();
+                sum = SUM(tr, PDS);
+                value1 = new Series<double>(this);
+			}
+		}
+
+		protected override void OnBarUpdate()
+		{
+            if (CurrentBar <= PDS)
+            {
+                value1[0] = sum[0] / (CurrentBar + 1);
+            }
+            else
+            {
+                value1[0] = (value1[1] * (PDS - 1) + tr[0]) / PDS;
+            }
+
+            Value[0] = value1[0] / Close[0] * 100;
+		}
+
+		#region Properties
+		[NinjaScriptProperty]
+		[Range(1, int.MaxValue)]
+		[Display(Name="PDS", Order=1, GroupName="Parameters")]
+		public int PDS
+		{ get; set; }
+
+		[Browsable(false)]
+		[XmlIgnore]
+		public Series<double> NormC
+		{
+			get { return Values[0]; }
+		}
+		#endregion
+	}
+}

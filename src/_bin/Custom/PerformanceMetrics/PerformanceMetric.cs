@@ -1,0 +1,10 @@
+namespace NinjaTrader.NinjaScript.PerformanceMetrics
+{
+	public class PerformanceMetric : PerformanceMetricBase
+	{
+		public PerformanceMetric()
+			: base()
+		{
+		}
+	}
+}
