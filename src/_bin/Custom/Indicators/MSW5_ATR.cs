@@ -44,7 +44,7 @@ namespace NinjaTrader.NinjaScript.Indicators.TaldaRexIndicators
 			else if (State == State.DataLoaded)
 			{
 				tr = TrueRange();
-                sum = SUM(tr, PDS);
+                sum = SUM(tr, PDS + 1);
 			}
 		}
 

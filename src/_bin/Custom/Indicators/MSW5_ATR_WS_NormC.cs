@@ -46,7 +46,7 @@ namespace NinjaTrader.NinjaScript.Indicators.TaldaRexIndicators
 			else if (State == State.DataLoaded)
 			{
 				tr = TrueRange();
-                sum = SUM(tr, PDS);
+                sum = SUM(tr, PDS + 1);
                 value1 = new Series<double>(this);
 			}
 		}
