@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
 using System.Linq;
 using NinjaTrader.NinjaScript;
 using NinjaTrader.NinjaScript.Strategies;
@@ -30,6 +32,18 @@ namespace NinjaTrader.Custom.Tests
 				double close = 100 + 12 * Math.Sin(i * 2 * Math.PI / 37) + 4 * Math.Sin(i * 2 * Math.PI / 9) + 2 * Math.Sin(i * 1.7);
 				return new Bar(Day(i), close - 0.3, close + 1 + Math.Abs(Math.Sin(i * 0.9)), close - 1 - Math.Abs(Math.Cos(i * 1.3)), close, 1000);
 			}).ToList();
+		}
+
+		/// <summary>The sample bars of stubs/Chart.</summary>
+		public static List<Bar> Sample()
+		{
+			return File.ReadAllLines(Path.Combine(AppContext.BaseDirectory, "bars.csv")).Skip(1).Select(line => line.Split(','))
+				.Select(f => new Bar(DateTime.Parse(f[0], CultureInfo.InvariantCulture), Number(f[1]), Number(f[2]), Number(f[3]), Number(f[4]), Number(f[5]))).ToList();
+		}
+
+		private static double Number(string text)
+		{
+			return double.Parse(text, CultureInfo.InvariantCulture);
 		}
 
 		public static T RunOn<T>(this T script, List<Bar> bars) where T : NinjaScriptBase

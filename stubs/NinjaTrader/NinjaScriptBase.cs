@@ -82,6 +82,7 @@ namespace NinjaTrader.NinjaScript
 
 		public bool IsValidDataPoint(int barsAgo)
 		{
+			owner.Update();
 			int index = owner.BarIndex(barsAgo);
 			return index < isSet.Count && isSet[index];
 		}
