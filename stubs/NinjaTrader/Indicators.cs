@@ -130,9 +130,10 @@ namespace NinjaTrader.NinjaScript.Indicators
 		protected override void OnBarUpdate()
 		{
 			double[] window = Window();
+			double width = NumStdDev * PopulationStdDev(window);
 			Middle[0] = window.Average();
-			Upper[0] = Middle[0] + NumStdDev * PopulationStdDev(window);
-			Lower[0] = Middle[0] - NumStdDev * PopulationStdDev(window);
+			Upper[0] = Middle[0] + width;
+			Lower[0] = Middle[0] - width;
 		}
 	}
 
