@@ -3,6 +3,7 @@
 //   dotnet run --project stubs/Chart -- <Indicator> <bars.csv> [Property=value ...]
 using System;
 using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -90,6 +91,9 @@ internal static class Program
 			value = Enum.Parse(type, text);
 		if (value == null)
 			return "bad value for " + name + ": " + text + " is not a " + type.Name;
+		RangeAttribute range = property.GetCustomAttribute<RangeAttribute>();
+		if (range != null && (Convert.ToDouble(value) < Convert.ToDouble(range.Minimum) || Convert.ToDouble(value) > Convert.ToDouble(range.Maximum)))
+			return "bad value for " + name + ": " + text + " is outside its range " + range.Minimum + " to " + range.Maximum;
 		property.SetValue(indicator, value);
 		return null;
 	}

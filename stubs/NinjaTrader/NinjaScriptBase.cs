@@ -1,5 +1,5 @@
 // Stand-in for NinjaTrader 8 (the host program, which can't be had here): the script lifecycle,
-// series and helpers that the NinjaScript files call, as ../shared/HOST.md describes them.
+// series and helpers that the NinjaScript files call.
 using System;
 using System.Collections.Generic;
 using System.Linq;
