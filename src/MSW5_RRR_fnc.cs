@@ -113,7 +113,7 @@ namespace NinjaTrader.NinjaScript.Indicators.TaldaRexIndicators
             double pbls = lbpb +atr1[pb3];// prior lower swing stop if short
             int pb4 = (int)tba2[0];
             double lbtb = nbl[pb4];
-            double tbls = lbtb + atr1[pb4];// prior lower swing stop if long.
+            double tbls = lbtb + atr2[pb4];// prior lower swing stop if long.
 
             int typ = 100;
             if (Close[0] > nbu[0])

@@ -208,7 +208,7 @@ namespace NinjaTrader.NinjaScript.Indicators.TaldaRexIndicators
             catch (Exception e)
             {
                 Log(e.ToString(), LogLevel.Error);
-                throw e;
+                throw;
             }
         }
     }

@@ -224,7 +224,7 @@ namespace NinjaTrader.NinjaScript.Indicators.TaldaRexIndicators
 					else						{	signalS[0] = 0;		}
 					
 					// peak-trough confirm
-					if (min[1] > temp)					{	signalS[0] = 81;	}
+					if (signalS[0] == 81 && min[1] > temp)	{	signalS[0] = 81;	}
 					else						{	signalS[0] = 0;		}
 				}
 				
@@ -237,7 +237,7 @@ namespace NinjaTrader.NinjaScript.Indicators.TaldaRexIndicators
 					else						{	signalS[0] = 0;		}
 					
 					// peak-trough confirm
-					if (min[1] > temp)					{	signalS[0] = 71;	}
+					if (signalS[0] == 71 && min[1] > temp)	{	signalS[0] = 71;	}
 					else						{	signalS[0] = 0;		}
 				}
 				
@@ -250,7 +250,7 @@ namespace NinjaTrader.NinjaScript.Indicators.TaldaRexIndicators
 					else						{	signalS[0] = 0;		}
 					
 					// peak-trough confirm
-					if (min[1] > temp)					{	signalS[0] = 61;	}
+					if (signalS[0] == 61 && min[1] > temp)	{	signalS[0] = 61;	}
 					else						{	signalS[0] = 0;		}
 				}
 								
@@ -262,7 +262,7 @@ namespace NinjaTrader.NinjaScript.Indicators.TaldaRexIndicators
 					else						{	signalS[0] = 0;		}
 					
 					// peak-trough confirm
-					if (min[1] > temp)					{	signalS[0] = 51;	}
+					if (signalS[0] == 51 && min[1] > temp)	{	signalS[0] = 51;	}
 					else						{	signalS[0] = 0;		}
 				}
 				
@@ -276,7 +276,7 @@ namespace NinjaTrader.NinjaScript.Indicators.TaldaRexIndicators
 					
 					// peak-trough confirm
 					Print(Time[0].ToString() + ": " + min[1] + ", " + temp);	
-					if (min[1] > temp)					{	signalS[0] = 41;	}
+					if (signalS[0] == 41 && min[1] > temp)	{	signalS[0] = 41;	}
 					else						{	signalS[0] = 0;		}
 				}
 				
@@ -288,7 +288,7 @@ namespace NinjaTrader.NinjaScript.Indicators.TaldaRexIndicators
 					else						{	signalS[0] = 0;		}
 					
 					// peak-trough confirm
-					if (min[1] > temp)					{	signalS[0] = 31;	}
+					if (signalS[0] == 31 && min[1] > temp)	{	signalS[0] = 31;	}
 					else						{	signalS[0] = 0;		}
 				}
 				
@@ -300,7 +300,7 @@ namespace NinjaTrader.NinjaScript.Indicators.TaldaRexIndicators
 					else						{	signalS[0] = 0;		}
 					
 					// peak-trough confirm
-					if (min[1] > temp)					{	signalS[0] = 21;	}
+					if (signalS[0] == 21 && min[1] > temp)	{	signalS[0] = 21;	}
 					else						{	signalS[0] = 0;		}
 				}
 				
@@ -313,7 +313,7 @@ namespace NinjaTrader.NinjaScript.Indicators.TaldaRexIndicators
 					else						{	signalS[0] = 0;		}
 					
 					// peak-trough confirm
-					if (min[1] > temp)					{	signalS[0] = 11;	}
+					if (signalS[0] == 11 && min[1] > temp)	{	signalS[0] = 11;	}
 					else						{	signalS[0] = 0;		}
 				}
 				
@@ -346,7 +346,7 @@ namespace NinjaTrader.NinjaScript.Indicators.TaldaRexIndicators
 					else							{	signalR[0] = 0;		}
 					
 					// peak-trough confirm
-					if (max[1] < temp)						{	signalR[0] = 12;	}
+					if (signalR[0] == 12 && max[1] < temp)	{	signalR[0] = 12;	}
 					else							{	signalR[0] = 0;		}
 				}
 				
@@ -359,7 +359,7 @@ namespace NinjaTrader.NinjaScript.Indicators.TaldaRexIndicators
 					else							{	signalR[0] = 0;		}
 					
 					// peak-trough confirm
-					if (max[1] < temp)						{	signalR[0] = 22;	}
+					if (signalR[0] == 22 && max[1] < temp)	{	signalR[0] = 22;	}
 					else							{	signalR[0] = 0;		}
 				}
 				
@@ -372,7 +372,7 @@ namespace NinjaTrader.NinjaScript.Indicators.TaldaRexIndicators
 					else							{	signalR[0] = 0;		}
 					
 					// peak-trough confirm
-					if (max[1] < temp)						{	signalR[0] = 32;	}
+					if (signalR[0] == 32 && max[1] < temp)	{	signalR[0] = 32;	}
 					else							{	signalR[0] = 0;		}
 				}
 				
@@ -385,7 +385,7 @@ namespace NinjaTrader.NinjaScript.Indicators.TaldaRexIndicators
 					else							{	signalR[0] = 0;		}
 					
 					// peak-trough confirm
-					if (max[1] < temp)						{	signalR[0] = 42;	}
+					if (signalR[0] == 42 && max[1] < temp)	{	signalR[0] = 42;	}
 					else							{	signalR[0] = 0;		}
 				}
 				
@@ -398,7 +398,7 @@ namespace NinjaTrader.NinjaScript.Indicators.TaldaRexIndicators
 					else							{	signalR[0] = 0;		}
 					
 					// peak-trough confirm
-					if (max[1] < temp)						{	signalR[0] = 52;	}
+					if (signalR[0] == 52 && max[1] < temp)	{	signalR[0] = 52;	}
 					else							{	signalR[0] = 0;		}
 				}
 				
@@ -411,7 +411,7 @@ namespace NinjaTrader.NinjaScript.Indicators.TaldaRexIndicators
 					else							{	signalR[0] = 0;		}
 					
 					// peak-trough confirm
-					if (max[1] < temp)						{	signalR[0] = 62;	}
+					if (signalR[0] == 62 && max[1] < temp)	{	signalR[0] = 62;	}
 					else							{	signalR[0] = 0;		}
 				}
 				
@@ -424,7 +424,7 @@ namespace NinjaTrader.NinjaScript.Indicators.TaldaRexIndicators
 					else							{	signalR[0] = 0;		}
 					
 					// peak-trough confirm
-					if (max[1] < temp)						{	signalR[0] = 72;	}
+					if (signalR[0] == 72 && max[1] < temp)	{	signalR[0] = 72;	}
 					else							{	signalR[0] = 0;		}
 				}
 				
@@ -437,7 +437,7 @@ namespace NinjaTrader.NinjaScript.Indicators.TaldaRexIndicators
 					else							{	signalR[0] = 0;		}
 					
 					// peak-trough confirm
-					if (max[1] < temp)						{	signalR[0] = 82;	}
+					if (signalR[0] == 82 && max[1] < temp)	{	signalR[0] = 82;	}
 					else							{	signalR[0] = 0;		}
 				}
 				
@@ -449,7 +449,7 @@ namespace NinjaTrader.NinjaScript.Indicators.TaldaRexIndicators
 			catch (Exception e)
 			{
 			    NinjaScript.Log(e.ToString(), LogLevel.Error);        // Writes the exception to the Log tab of the Control Center
-			                    throw e;                    // Passes it to the platform
+			                    throw;                    // Passes it to the platform
 			}
 		}
 	}

@@ -172,7 +172,7 @@ namespace NinjaTrader.NinjaScript.Indicators.TaldaRexIndicators
 			catch (Exception e)
 			{
 			    NinjaScript.Log(e.ToString(), LogLevel.Error);        // Writes the exception to the Log tab of the Control Center
-			                    throw e;                    // Passes it to the platform
+			                    throw;                    // Passes it to the platform
 			}
 		}
 	}

@@ -47,6 +47,32 @@ namespace NinjaTrader.Custom.Tests
 			Assert.All(repeated, b => Assert.Equal(0, code[b]));
 		}
 
+		[Theory]
+		[InlineData(1)]
+		[InlineData(-1)]
+		public void ValidSignalTakesNoLevelReachedMoreThanTwoAtrsBeyondTheBand(int trend)
+		{
+			// 40 bars trending, then one bar 48 back: it reaches the lower band's last trough (the upper
+			// band's last peak) from beyond, but more than two ATR(40) outside that band
+			var bars = TestBars.Hlc(Enumerable.Range(0, 40).SelectMany(i => new[] { 201.0 + trend * i, 199 + trend * i, 200 + trend * i }).ToArray());
+			double close = bars[^1].Close, turn = close - trend * 48;
+			bars.Add(new Bar(bars[^1].Time.AddDays(1), close, Math.Max(close, turn), Math.Min(close, turn), turn, 1000));
+			var signal = new MSW5_SR_Valid_Signal { Proximity = 1 }.RunOn(bars);
+			double atr40 = new MSW5_ATR { PDS = 40 }.RunOn(bars)[0];
+
+			if (trend == 1)
+			{
+				Assert.InRange(turn, signal.SR8[0] - atr40, signal.SR8[0]);
+				Assert.True(turn < new MSW5_NBL_fnc().RunOn(bars)[0] - 2 * atr40);
+			}
+			else
+			{
+				Assert.InRange(turn, signal.SR1[0], signal.SR1[0] + atr40);
+				Assert.True(turn > new MSW5_NBU_fnc().RunOn(bars)[0] + 2 * atr40);
+			}
+			Assert.Equal(0, signal[0]);
+		}
+
 		[Fact]
 		public void SrSignalDrawsTheDotAndLabelOfEachValidSignal()
 		{
@@ -105,6 +131,30 @@ namespace NinjaTrader.Custom.Tests
 			Assert.InRange(rrr.Risk, -20, 20);
 			Assert.InRange(rrr.Reward, -20, 20);
 			Assert.Equal(Math.Max(rrr.Reward, 0.5) / Math.Max(-rrr.Risk, 0.5), rrr.RRR);
+		}
+
+		[Fact]
+		public void RiskRewardBelowTheLowerBandRewardsUpToTheLowerBandsLastTroughPlusItsAtr()
+		{
+			var bars = TestBars.Sample();
+			double close = bars[^1].Close * 0.6;
+			for (int k = 0; k < 3; k++)
+				bars.Add(new Bar(bars[^1].Time.AddDays(1), close, close + 1, close - 1, close, 1000));
+			var rrr = new MSW5_RRR_fnc().RunOn(bars);
+			// the troughs take the ATR of ATRPeriods2 (24), the peaks that of ATRPeriods1 (14)
+			double stop = new Watch
+			{
+				Setup = s =>
+				{
+					var nbl = s.MSW5_NBL_fnc(14, 14, 2, 2.0, 20, 0);
+					var troughBarsAgo = s.MSW5_TroughBarsAgo(nbl, 1, 0);
+					var troughAtr = s.MSW5_ATR(24);
+					return () => nbl[(int)troughBarsAgo[0]] + troughAtr[(int)troughBarsAgo[0]];
+				}
+			}.RunOn(bars).Seen[^1];
+
+			Assert.True(close < stop && stop < new MSW5_NBU_fnc().RunOn(bars)[0]);
+			Assert.Equal(stop, rrr.RewardPrice);
 		}
 
 		[Fact]

@@ -39,14 +39,17 @@ namespace NinjaTrader.Custom.Tests
 			Assert.Equal(troughBarsAgo, new MSW5_TroughBarsAgo { PctMinChange = 5, Nth = nth }.RunOn(bars)[0]);
 		}
 
-		[Fact]
-		public void PriceCycleIsThePeakSpacing()
+		[Theory]
+		[InlineData(10, 160, 9)]
+		[InlineData(120, 1300, 100)]
+		public void PriceCycleIsThePeakSpacingCappedAt100(int period, int count, double cycle)
 		{
-			// a triangle wave, 100 to 120 and back in steps of 4: a peak every 10 bars. The nine spacings
-			// less the largest, over 8; the 10th peak is past the 9 that MSW5_PeakBarsAgo keeps, so its spacing is 0
-			double[] closes = Enumerable.Range(0, 160).Select(i => 100 + 4 * (i % 10 < 5 ? i % 10 : 10 - i % 10)).Select(c => (double)c).ToArray();
+			// a triangle wave in steps of 4: a peak every period bars. The nine spacings less the largest,
+			// over 8; the 10th peak is past the 9 that MSW5_PeakBarsAgo keeps, so its spacing is 0.
+			// 7 * 120 / 8 = 105 is capped although the last peak is only 39 bars ago
+			double[] closes = Enumerable.Range(0, count).Select(i => i % period).Select(k => 100.0 + 4 * (k < period / 2 ? k : period - k)).ToArray();
 
-			Assert.Equal(System.Math.Round((8 * 10 + 0 - 10) / 8.0), new MSW5_Cycles().RunOn(TestBars.Closes(closes))[0]);
+			Assert.Equal(cycle, new MSW5_Cycles().RunOn(TestBars.Closes(closes))[0]);
 		}
 
 		[Fact]

@@ -127,7 +127,7 @@ namespace NinjaTrader.NinjaScript.Indicators.TaldaRexIndicators
                 }
 
 
-                if (avgcy >= pp0[0] && pp0[0] >= cap)
+                if (avgcy >= pp0[0] && avgcy >= cap)
                 {
                     PriceCycle[0] = cap;
                 }
@@ -140,7 +140,7 @@ namespace NinjaTrader.NinjaScript.Indicators.TaldaRexIndicators
             catch (Exception exception)
             {
                 Log(exception.ToString(), LogLevel.Error);
-                throw exception;
+                throw;
             }
 		}
 

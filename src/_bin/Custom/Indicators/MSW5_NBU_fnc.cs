@@ -56,7 +56,7 @@ namespace NinjaTrader.NinjaScript.Indicators.TaldaRexIndicators
 				value2 = new Series<double>(this);
 				vbMos = MSW5_VBMos_fnc(0, 20, 2, 2, 20);
                 ATR = MSW5_ATR(Pds2);
-                sma = SMA(value1, 2);
+                sma = SMA(value1, Pds3);
                 xBol = MSW5_StDevB(value2, Pds5, Pds4);
 			}
 		}
@@ -80,7 +80,7 @@ namespace NinjaTrader.NinjaScript.Indicators.TaldaRexIndicators
             catch (Exception exception)
             {
                 Log(exception.ToString(), LogLevel.Error);
-                throw exception;
+                throw;
             }
 
 		}

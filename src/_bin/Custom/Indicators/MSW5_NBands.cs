@@ -92,7 +92,7 @@ namespace NinjaTrader.NinjaScript.Indicators.TaldaRexIndicators
             catch (Exception exception)
             {
                 Log(exception.ToString(), LogLevel.Error);
-                throw exception;
+                throw;
             }
 		}
 

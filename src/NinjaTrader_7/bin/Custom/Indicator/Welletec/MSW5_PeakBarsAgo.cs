@@ -157,7 +157,7 @@ namespace NinjaTrader.NinjaScript.Indicators.TaldaRexIndicators
 			catch(Exception exc)
             {
 				NinjaTrader.NinjaScript.NinjaScript.Log(exc.ToString(), LogLevel.Error);
-                throw exc;
+                throw;
             }
 		}
 

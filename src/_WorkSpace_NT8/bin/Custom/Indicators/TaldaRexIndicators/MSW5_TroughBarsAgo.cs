@@ -20,7 +20,7 @@ protected override void OnStateChange() {
   if (base.State == State.SetDefaults) {
     Description = @"Enter the description for your new custom Indicator here.";
     Name = "MSW5_TroughBarsAgo";
-    Calculate = Calculate.OnEachTick;
+    Calculate = Calculate.OnBarClose;
     MaximumBarsLookBack = MaximumBarsLookBack.TwoHundredFiftySix;
     IsOverlay = false;
     DisplayInDataBox = true;
@@ -126,7 +126,7 @@ try{
 
 }catch(Exception e) {
   NinjaTrader.NinjaScript.NinjaScript.Log(e.ToString(), NinjaTrader.Cbi.LogLevel.Error);
-  throw e;
+  throw;
 }
 
 }

@@ -83,7 +83,7 @@ protected override void OnBarUpdate() {
 
   }catch(Exception e) {
     NinjaTrader.NinjaScript.NinjaScript.Log(e.ToString(), NinjaTrader.Cbi.LogLevel.Error);
-    throw e;
+    throw;
   }
 }
 
