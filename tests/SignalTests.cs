@@ -149,7 +149,11 @@ namespace NinjaTrader.Custom.Tests
 					var nbl = s.MSW5_NBL_fnc(14, 14, 2, 2.0, 20, 0);
 					var troughBarsAgo = s.MSW5_TroughBarsAgo(nbl, 1, 0);
 					var troughAtr = s.MSW5_ATR(24);
-					return () => nbl[(int)troughBarsAgo[0]] + troughAtr[(int)troughBarsAgo[0]];
+					return () =>
+					{
+						int trough = (int)troughBarsAgo[0];
+						return nbl[trough] + troughAtr[trough];
+					};
 				}
 			}.RunOn(bars).Seen[^1];
 
