@@ -137,7 +137,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 		}
 	}
 
-	// Named by Strategy.cs and Welletec.cs only, and no part of this project: plain declarations.
+	// Named by Strategy.cs and MarketAnalyzerColumn.cs only, and no part of this project: plain declarations.
 	public class WoodiesCCI : NinjaTrader.Gui.NinjaScript.IndicatorRenderBase { }
 	public class WoodiesPivots : NinjaTrader.Gui.NinjaScript.IndicatorRenderBase { }
 	public class WisemanAlligator : NinjaTrader.Gui.NinjaScript.IndicatorRenderBase { }
