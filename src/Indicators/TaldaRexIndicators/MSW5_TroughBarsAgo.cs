@@ -17,7 +17,7 @@ private MSW5_PT_PCT ptLine;
 
 protected override void OnStateChange() {
 
-  if (base.State == State.SetDefaults) {
+  if (State == State.SetDefaults) {
     Description = @"Enter the description for your new custom Indicator here.";
     Name = "MSW5_TroughBarsAgo";
     Calculate = Calculate.OnBarClose;
@@ -34,7 +34,7 @@ protected override void OnStateChange() {
     Nth = 1;
     AddPlot(Brushes.Orange, "PlotValue");
 
-  } else if (base.State==State.Configure) {
+  } else if (State == State.Configure) {
 
     ptLine = MSW5_PT_PCT(Input, PctMinChange);
     lookForLow = new Series<bool>(this);
@@ -43,7 +43,7 @@ protected override void OnStateChange() {
 
 public void UpdatePct(double pct) {
   ptLine.UpdatePct(pct);
-  base.Update();
+  Update();
 }
 
 protected override void OnBarUpdate() {
@@ -117,8 +117,8 @@ try{
       if(troughBarA[1] > peakBarA[1])
        peakBarA[1] = 0;
 
-    int i1 = (int) Math.Max(1.0, Math.Min(9.0, (double) Nth));
-    PlotValue[0] = troughBarA[i1];
+    int nth = Math.Max(1, Math.Min(9, Nth));
+    PlotValue[0] = troughBarA[nth];
 
   }
 
