@@ -41,25 +41,25 @@ protected override void OnStateChange() {
 
  }  else if(State == State.Configure) {
 
-			mob = this.MSW5_VBMob_fnc(Adaptive, Pds1, Pds2, StDevs, SDMean);
+			mob = MSW5_VBMob_fnc(Adaptive, Pds1, Pds2, StDevs, SDMean);
 			for (int i = 0; i < 7; i++)
-				peaks[i] = this.MSW5_Peak(mob, ptPcnt, i);
+				peaks[i] = MSW5_Peak(mob, ptPcnt, i);
  }
 } // end of OnStateChange()
 
 
 protected override void OnBarUpdate() {
-  double numo1 = peaks[0][0];
-  double numo2 = peaks[1][0];
-  double numo3 = peaks[2][0];
-  double numo4 = peaks[3][0];
-  double numo5 = peaks[4][0];
-  double numo6 = peaks[5][0];
-  double numo7 = peaks[6][0];
-  double numo8 = TS.MinList(new double [] {numo1, numo2, numo3, numo4, numo5, numo6, numo7});
-  double numo9 = TS.MaxList(new double [] {numo1, numo2, numo3, numo4, numo5, numo6, numo7});
-  if (numo8 > 0.0)
-    value4 = (numo1 + numo2 + numo3 + numo4 + numo5 + numo6 + numo7 - numo9 + numo8 * 3.0) / 7.0;
+  double p1 = peaks[0][0];
+  double p2 = peaks[1][0];
+  double p3 = peaks[2][0];
+  double p4 = peaks[3][0];
+  double p5 = peaks[4][0];
+  double p6 = peaks[5][0];
+  double p7 = peaks[6][0];
+  double min = TS.MinList(new double [] {p1, p2, p3, p4, p5, p6, p7});
+  double max = TS.MaxList(new double [] {p1, p2, p3, p4, p5, p6, p7});
+  if (min > 0.0)
+    value4 = (p1 + p2 + p3 + p4 + p5 + p6 + p7 - max + min * 3.0) / 7.0;
 
   PlotValue[0] = value4;
 }

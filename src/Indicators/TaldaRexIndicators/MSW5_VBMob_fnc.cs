@@ -48,11 +48,11 @@ protected override void OnStateChange() {
 				value4 = new Series<double>(this);
 
 
-				ind = this.MSW5_Cycles();
+				ind = MSW5_Cycles();
 				bb1 = BollingerBand(value2, Pds4, Pds3);
 				bb2 = BollingerBand(value4, Pds4, -Pds3);
-				min = this.MIN(Low, Pds1);
-				max = this.MAX(High, Pds1);
+				min = MIN(Low, Pds1);
+				max = MAX(High, Pds1);
 				sma1 = SMA(series1, Pds2);
 				sma2 = SMA(series2, Pds2);
     }
@@ -68,12 +68,12 @@ protected override void OnBarUpdate() {
     Update();
     }
 
-    double numo1 = min[0];
-    series1[0] = (numo1 + Close[0]) / (numo1 + 1e-006);
+    double min1 = min[0];
+    series1[0] = (min1 + Close[0]) / (min1 + 0.000001);
 
     value2[0] = sma1[0];
-    double numo2 = max[0];
-    series2[0] = (numo2 - Close[0]) / (numo2 + 1e-006);
+    double max1 = max[0];
+    series2[0] = (max1 - Close[0]) / (max1 + 0.000001);
 
     value4[0] = sma2[0];
     double value6 = value2[0] - bb1[0];
