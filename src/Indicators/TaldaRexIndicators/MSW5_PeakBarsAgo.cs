@@ -111,10 +111,10 @@ namespace NinjaTrader.NinjaScript.Indicators.TaldaRexIndicators
 					{
 						if(ptLine[0] == Input[0] && ptLine[0] < ptLine[1])
 						{
-							for(int countUp = 9; countUp >= 2; --countUp)
+							for(int countBackward = 9; countBackward >= 2; --countBackward)
 							{
-								peakBarA[countUp]	= peakBarA[countUp-1];
-								peakA[countUp]		= peakA[countUp-1];
+								peakBarA[countBackward]	= peakBarA[countBackward-1];
+								peakA[countBackward]		= peakA[countBackward-1];
 							}
 							
 							peakA[1]			= ptLine[1];
@@ -126,10 +126,10 @@ namespace NinjaTrader.NinjaScript.Indicators.TaldaRexIndicators
 					{
 						if(ptLine[0] == Input[0] && ptLine[0] > ptLine[1])
 						{
-							for(int countUp = 9; countUp >= 2; --countUp)
+							for(int countBackward = 9; countBackward >= 2; --countBackward)
 							{
-								troughBarA[countUp]		= troughBarA[countUp-1];
-								troughA[countUp]		= troughA[countUp-1];
+								troughBarA[countBackward]		= troughBarA[countBackward-1];
+								troughA[countBackward]		= troughA[countBackward-1];
 							}
 							
 							troughA[1]			= ptLine[1];

@@ -159,9 +159,8 @@ base.OnRender(chartControl, chartScale);
 		int barWidth = (int)Math.Round(percent * target);
 		SharpDX.RectangleF rect = new SharpDX.RectangleF(startX, endY, barWidth, height);
 		Brush brush = (HistogramToPlot == HistogramPlot.Overbought ? Plots[0].Brush : Plots[1].Brush);
-   System.Windows.Media.Brush wpfBrush = brush;
- using (SharpDX.Direct2D1.Brush dxBrush = wpfBrush.ToDxBrush(RenderTarget)) {
-      dxBrush.Opacity = (float) Opacity / 100;
+ using (SharpDX.Direct2D1.Brush dxBrush = brush.ToDxBrush(RenderTarget)) {
+      dxBrush.Opacity = Opacity / 100;
      RenderTarget.FillRectangle(rect, dxBrush);
    }
 		Outline.RenderTarget = RenderTarget;
