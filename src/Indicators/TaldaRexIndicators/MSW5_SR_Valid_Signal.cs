@@ -40,7 +40,7 @@ namespace NinjaTrader.NinjaScript.Indicators.TaldaRexIndicators
 		
 		#region public parameter
 		
-		private int			t2				= 19;
+		private int			lookBack		= 19;
 		
 		
         [NinjaScriptProperty]
@@ -178,7 +178,7 @@ namespace NinjaTrader.NinjaScript.Indicators.TaldaRexIndicators
 		{
 			try
 			{
-				if (CurrentBar < t2) 	{	return;	}
+				if (CurrentBar < lookBack) 	{	return;	}
 				
 				int	p1		= (int) pba1[0];
 				sr1[0]		= nbu[p1];
@@ -212,7 +212,7 @@ namespace NinjaTrader.NinjaScript.Indicators.TaldaRexIndicators
 					else						{	signalS[0] = 0;		}
 					
 					// check conflict buy signal, and re-confirm no previous buy signal
-					if (MRO(() => signalS[1] == 91, 1, t2) != -1)		{	signalS[0] = 0;		}
+					if (MRO(() => signalS[1] == 91, 1, lookBack) != -1)		{	signalS[0] = 0;		}
 				}
 				
 				else if (Low[0] >= sr8[0] - atr40[0] && Low[0] <= sr8[0])
@@ -334,7 +334,7 @@ namespace NinjaTrader.NinjaScript.Indicators.TaldaRexIndicators
 					else						{	signalR[0] = 0;		}
 					
 					// check conflict Sell signal, and re-confirm no previous Sell signal
-					if (MRO(() => signalR[1] == 92, 1, t2) != -1)		{	signalR[0] = 0;		}
+					if (MRO(() => signalR[1] == 92, 1, lookBack) != -1)		{	signalR[0] = 0;		}
 				}
 				
 				else if (High[0] >= sr1[0] && High[0] <= sr1[0] + atr40[0])
