@@ -166,8 +166,8 @@ namespace NinjaTrader.NinjaScript.Indicators.TaldaRexIndicators
 				
 				
 				//======== plot value
-				int	N		= Math.Max(1, Math.Min(9, Nth));
-				PlotValue[0] 	= troughA[N];
+				int	nth		= Math.Max(1, Math.Min(9, Nth));
+				PlotValue[0] 	= troughA[nth];
 			}
 			catch (Exception e)
 			{
